@@ -36,8 +36,9 @@ namespace PCMPluginLibrary.Tests
             Assert.DoesNotContain(lines, line => line.Contains(text));
 
             Assert.Equal(0, Log.LogHelper.Error(new InvalidOperationException(text)));
-            Assert.True(File.ReadAllLines(logPath).Length > lines.Length);
-            Assert.DoesNotContain(File.ReadAllLines(logPath), line => line.Contains(text));
+            string[] linesAfterError = File.ReadAllLines(logPath);
+            Assert.True(linesAfterError.Length > lines.Length);
+            Assert.DoesNotContain(linesAfterError, line => line.Contains(text));
         }
     }
 }
