@@ -61,10 +61,17 @@ namespace PCMPluginLibrary
                 {
                     case WorkItemTypeEnum.TVSU:
                         // The SDK download call runs on a pool thread so StartDownload returns at
-                        // once; exceptions thrown there are not caught by the try below.
+                        // once; exceptions thrown there are logged on that thread.
                         ThreadPool.QueueUserWorkItem((state) =>
                         {
-                            TvsuUpdateManager.StartDownload(TaskIndex);
+                            try
+                            {
+                                TvsuUpdateManager.StartDownload(TaskIndex);
+                            }
+                            catch (Exception ex)
+                            {
+                                LogHelper.Error(ex);
+                            }
                         });
                         // Logged once the download is queued, before it has actually started.
                         LogHelper.Info(String.Format("{0}.{1}|*Start Download* by *TVSU SDK*.TaskIndex=[{2}],Title=[{3}]", this.ToString(), "StartDownload", TaskIndex, Item.Title));

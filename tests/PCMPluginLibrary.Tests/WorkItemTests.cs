@@ -36,6 +36,10 @@ namespace PCMPluginLibrary.Tests
             Assert.False(item.Install(ref code));
             Assert.Equal(7, code);
             item.AbortDowndoad();
+
+            // The download fails on the pool thread; that must not end the process.
+            item.StartDownload();
+            Thread.Sleep(200);
         }
 
         [Fact]
